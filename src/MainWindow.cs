@@ -71,7 +71,7 @@ namespace Vidyow
             //Solves an Keyboard navigation error by loading Aero.NormalColor explicetly
             Uri uri = new Uri("PresentationFramework.Aero;V3.0.0.0;31bf3856ad364e35;component\\themes/Aero.NormalColor.xaml", UriKind.Relative);
             // The Aero theme is merged explicitly to fix keyboard navigation.
-            Resources.MergedDictionaries.Add(LoadComponent(uri) as ResourceDictionary);
+            Resources.MergedDictionaries.Add(Application.LoadComponent(uri) as ResourceDictionary);
             
             //Initialise Thickness varibles - Needed for manipulation of scREEN
             mainThick = stage1.Margin;
