@@ -14,11 +14,6 @@ namespace HandBrakeCLI
 		{
 			string input = Arg(args, "-i"), output = Arg(args, "-o"), quality = Arg(args, "-q");
 			string rate = Arg(args, "-r"), audioKbps = Arg(args, "-B"), maxWidth = Arg(args, "-X");
-			if (input == null || output == null || quality == null || rate == null || audioKbps == null || maxWidth == null)
-			{
-				Console.Error.WriteLine("Usage: HandBrakeCLI -i input -o output -q quality -r rate -B kbps -X width [other flags]");
-				return 1;
-			}
 
 			// ffprobe gives the input's width, to scale down to at most -X, and its duration, to
 			// turn ffmpeg's position into a percentage.
