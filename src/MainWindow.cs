@@ -431,12 +431,14 @@ namespace Vidyow
                         {
                             File.Delete(current);
                         }
+						s.Dispose();
 
 						return;
 					}
 					WindowsApp.DoEvents();
 					Thread.Sleep(3);
 				}
+				s.Dispose();
 			}
 			EnableLayout();
 		}
