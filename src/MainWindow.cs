@@ -617,7 +617,7 @@ namespace Vidyow
 	    }
 
 
-		private void label3_MouseUp(object sender, MouseButtonEventArgs e)
+		private void linkLbl_MouseUp(object sender, MouseButtonEventArgs e)
 		{
 			Process.Start("http://www.video-converter.example/");
 		}
