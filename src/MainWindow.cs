@@ -68,12 +68,11 @@ namespace Vidyow
 		    DataContext = this;
             InitializeComponent();
 
-            //Solves an Keyboard navigation error by loading Aero.NormalColor explicetly
             Uri uri = new Uri("PresentationFramework.Aero;V3.0.0.0;31bf3856ad364e35;component\\themes/Aero.NormalColor.xaml", UriKind.Relative);
             // The Aero theme is merged explicitly to fix keyboard navigation.
             Resources.MergedDictionaries.Add(Application.LoadComponent(uri) as ResourceDictionary);
             
-            //Initialise Thickness varibles - Needed for manipulation of scREEN
+            //Initialise Thickness variables - Needed for manipulation of screen
             mainThick = stage1.Margin;
 			secThick = stage2.Margin;
 			iPodThick = iPodImg.Margin;
