@@ -112,7 +112,6 @@ namespace Vidyow
 
             //Inittializing the variables for the "Donate" requests to Paypal
             // ReSharper disable ConvertToConstant.Local
-            string PayPalURL = "";
             string myBusiness = "YOUR_PAYPAL_BUSINESS_ID";
             // Already percent-encoded because it is concatenated straight into the query string.
             string myItem_name = "Donate%20to%20Vidyow";
@@ -123,7 +122,7 @@ namespace Vidyow
 
 
             //Invoking the Paypal webpage containing the payement system
-            PayPalURL = PayPalURL + "https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=" +
+            string PayPalURL = "https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=" +
                         myBusiness + "&lc=" + myLanguajeCode + "&item_name=" + myItem_name + "&currency_code=" +
                         myCurrency_code + "&bn=" + "PP%2dDonationsBF";
 
