@@ -46,7 +46,7 @@ namespace Vidyow
 		private Thickness iPadThick;
 		private Thickness convBtnThick;
 
-		private CallBack d;
+		private CallBack updateCallBack;
 		private Thickness backBtnThick;
 		#endregion
 
@@ -326,7 +326,7 @@ namespace Vidyow
 				var inputNameNoType = dotPos < 0 ? fileInfo.Name : fileInfo.Name.Substring(0,dotPos);
 				var newName = inputNameNoType + ".m4v";
 
-			    string handBrakeType=string.Format("-i \"{0}\" -o \"{1}\"  ", convCollection[i].FilePath, outputTxt.Text + "\\" + newName);
+			    string inputOutputParams=string.Format("-i \"{0}\" -o \"{1}\"  ", convCollection[i].FilePath, outputTxt.Text + "\\" + newName);
 			    // The {0} placeholder after -X is filled with 1024 for iPad and 960 for iPod and
 			    // iPhone.
 			    const string standarBrakeParams="-e x264 -q 20.0 -r 29.97 --pfr  -a 1 -E faac -B 160 -6 dpl2 -R Auto -D 0.0 -f mp4 -4 -X {0} --loose-anamorphic -m";
@@ -336,14 +336,14 @@ namespace Vidyow
 					case ConvType.iPad:
 						{
                             var iPadParams = String.Format(standarBrakeParams, "1024");
-					        options = handBrakeType + iPadParams;
+					        options = inputOutputParams + iPadParams;
                             break;
 						}
 					case ConvType.iPod:
 					case ConvType.iPhone:
 						{
 						    var iPhonePodParams = string.Format(standarBrakeParams,"960");
-                            options = handBrakeType + iPhonePodParams;
+                            options = inputOutputParams + iPhonePodParams;
                             break;
 						}
 				}
@@ -382,19 +382,19 @@ namespace Vidyow
 								// not including, the character before '%'. For ", 45.67 %" that is
 								// " 45.67 ", which parses to 45.67. Lines without a comma start at
 								// index 0. Parse errors land in the catch and the line is skipped.
-								String m = output.Substring((indexOfComma + 1), (indexOfPercent - 1 - indexOfComma));
-								var f = double.Parse(m);
+								String percentText = output.Substring((indexOfComma + 1), (indexOfPercent - 1 - indexOfComma));
+								var exactPercent = double.Parse(percentText);
 								// Truncation means only 100.0 or more counts as finished.
-								int f2 = (int)f;
-								d = Update;
+								int percent = (int)exactPercent;
+								updateCallBack = Update;
 								// i is captured by reference, but the UI loop below waits for this
 								// thread to end before i advances. Each update therefore carries
 								// the index of the file being encoded.
-								Dispatcher.Invoke(d, new object[] { f2, output, i });
+								Dispatcher.Invoke(updateCallBack, new object[] { percent, output, i });
 
                                 // Returning at 100 ends the thread, which releases the wait loop
                                 // so the next file can start.
-                                if (f2==100)
+                                if (percent==100)
                                 {
                                     return;
                                 }
